@@ -56,7 +56,7 @@ namespace PTRobotUserControl
 
         private void buttonCancel_Click(object sender, EventArgs e)
         {
-            
+            this.Close();
         }
     }
 }

@@ -185,6 +185,11 @@ namespace PTRobotUserControl
 
         }
 
+        private void buttonCancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
         private void FormRunTest_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Only sets CancellationPending. The worker sees it at its next check, once the

@@ -282,6 +282,7 @@ namespace PTRobotUserControl
             this.ButtonEnumDrives.TabIndex = 10;
             this.ButtonEnumDrives.Text = "Enum Drives";
             this.ButtonEnumDrives.UseVisualStyleBackColor = true;
+            this.ButtonEnumDrives.Click += new System.EventHandler(this.ButtonEnumDrives_Click);
             // 
             // ButtonOpenClose
             // 

@@ -287,6 +287,10 @@ namespace PTRobotUserControl
             frmRunTest.ShowDialog();
 
         }
+        private void ButtonEnumDrives_Click(object sender, EventArgs e)
+        {
+            ShowDriveInfo(RobotArray[comboBoxRobots.SelectedIndex]);
+        }
         private void ButtonOpenClose_Click(object sender, EventArgs e)
         {
             // Always acts on the first drive, whatever is selected in the list.
