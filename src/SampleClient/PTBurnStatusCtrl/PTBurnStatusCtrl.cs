@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
+using MPTRobot;
 
 namespace SampleClient.PTBurnStatusCtrl
 {
