@@ -110,6 +110,7 @@ namespace SampleClient
 							return;
 						}
 						// Report job starting
+						jobresult = new JobResult();
 						jobresult.fStarting = true;
 						jobresult.sStatus = "Running";
 						jobresult.sJob = job;
@@ -120,6 +121,7 @@ namespace SampleClient
 						File.Copy(sJobDir + @"\" + job, @"\\" + sServer + @"\PTBurnJobs\" + job);
 
 						bool fNextJob = false;
+						bool fAborted = false;
 						DateTime dtStartTime = DateTime.Now;
 						int nAbortTiming = GetAbortTiming();
 
@@ -133,26 +135,28 @@ namespace SampleClient
 								tw.Close();
 								return;
 							}
-							if (nAbortTiming > 0)
+							if (nAbortTiming > 0 && !fAborted)
 							{
 								TimeSpan ts= DateTime.Now.Subtract(dtStartTime);
-								if (ts.Seconds > nAbortTiming)
+								if (ts.TotalSeconds > nAbortTiming)
 								{
 									tw.WriteLine("   Aborting " + job);
 									tw.WriteLine("      Random Time to Abort " + nAbortTiming.ToString() + " seconds");
 									tw.WriteLine("      Current Time " + DateTime.Now.ToString() + "  Start Time " + dtStartTime.ToString());
+									SendAbort(job);
+									fAborted = true;
 								}
 							}
 							myStatusFile.RefreshJobs();
 							foreach (Job jobstatus in myStatusFile.Jobs)
 							{
-								// The status file's job name is matched as a substring of the job
-								// file name. This lets a file name with an extension match its
-								// bare job name.
-								if ((jobstatus.CompletedJob) && (job.Contains(jobstatus.Name) == true))
+								// The status file's job name is the job file name without its
+								// extension.
+								if ((jobstatus.CompletedJob) && (Path.GetFileNameWithoutExtension(job) == jobstatus.Name))
 								{
+									jobresult = new JobResult();
 									jobresult.fStarting = false;
-									jobresult.sJob = jobstatus.Name;
+									jobresult.sJob = job;
 									jobresult.nBadDiscs = jobstatus.BadDiscs;
 									jobresult.nGoodDiscs = jobstatus.GoodDiscs;
 									if (jobstatus.JobState == JobState.JOB_COMPLETED_SUCCESSFULLY)
@@ -202,6 +206,22 @@ namespace SampleClient
 			}
 		}
 
+		/// <summary>
+		/// Writes the same message file as the Status tab's Abort action, named after the job.
+		/// </summary>
+		private void SendAbort(string job)
+		{
+			string sFilename = @"\\" + sServer + @"\PTBurnJobs\" + Path.GetFileNameWithoutExtension(job) + ".ptm";
+			TextWriter tw;
+			if (SampleClient.Properties.Settings.Default.UnicodeEncoding)
+				tw = new StreamWriter(sFilename, false, Encoding.Unicode);
+			else
+				tw = new StreamWriter(sFilename);
+			tw.WriteLine("Message=ABORT");
+			tw.WriteLine("ClientID=Administrator");
+			tw.Close();
+		}
+
 		private int GetAbortTiming()
 		{
 			// A new Random is seeded from the clock on each call, so calls made very close
@@ -237,9 +257,8 @@ namespace SampleClient
 
 			for (int i=0; i < listView1.Items.Count; i++)
 			{
-				// Rows are matched by substring, so every row whose name contains sJob gets this
-				// update.
-				if (listView1.Items[i].SubItems[0].Text.Contains(jobresult.sJob))
+				// sJob is the job file name that the row shows.
+				if (listView1.Items[i].SubItems[0].Text == jobresult.sJob)
 				{
 					listView1.Items[i].SubItems[1].Text = jobresult.sStatus;
 					if (jobresult.fStarting == false)
@@ -285,6 +304,8 @@ namespace SampleClient
 			if (!string.IsNullOrEmpty(sLogFile))
 				File.Delete(sLogFile);
 
+			if (fRandomizeList)
+				ShuffleArrayList(ref JobsToRun);
 			foreach( string job in JobsToRun )
 			{
 				// The cell order must match the column order: name, status, passed, failed, good,
@@ -331,9 +352,12 @@ namespace SampleClient
 
 		private void buttonCancel_Click(object sender, EventArgs e)
 		{
-			// This only signals the worker. The form closes without waiting for the worker to
+			// This only signals the worker that runs. The form closes without waiting for it to
 			// stop.
-			backgroundWorker1.CancelAsync();
+			if (RunIndependently)
+				backgroundWorker1.CancelAsync();
+			else
+				backgroundWorkerRunAll.CancelAsync();
 			Close();
 		}
 
@@ -383,9 +407,10 @@ namespace SampleClient
 				bool fNextJob = false;
 				DateTime dtStartTime = DateTime.Now;
 				int nAbortTiming = GetAbortTiming();
+				ArrayList CountedJobs = new ArrayList();
 
-				// All jobs of the iteration are already on the share. Each pass records at most
-				// one completed job from the status file.
+				// All jobs of the iteration are already on the share. Each one is counted once,
+				// when the status file first lists it as completed.
 				while (true)
 				{
 					if (backgroundWorkerRunAll.CancellationPending == true)
@@ -396,10 +421,13 @@ namespace SampleClient
 					myStatusFile.RefreshJobs();
 					foreach (Job jobstatus in myStatusFile.Jobs)
 					{
-						if (jobstatus.CompletedJob)
+						string job = JobsToRun.Cast<string>().FirstOrDefault(j => Path.GetFileNameWithoutExtension(j) == jobstatus.Name);
+						if (jobstatus.CompletedJob && job != null && !CountedJobs.Contains(job))
 						{
+							CountedJobs.Add(job);
+							jobresult = new JobResult();
 							jobresult.fStarting = false;
-							jobresult.sJob = jobstatus.Name;
+							jobresult.sJob = job;
 							jobresult.nBadDiscs = jobstatus.BadDiscs;
 							jobresult.nGoodDiscs = jobstatus.GoodDiscs;
 							if (jobstatus.JobState == JobState.JOB_COMPLETED_SUCCESSFULLY)
@@ -420,10 +448,9 @@ namespace SampleClient
 							nJobsCompleted++;
 							tw.Flush();
 							backgroundWorkerRunAll.ReportProgress(0, jobresult);
-							break;
 						}
 					}
-					if (nJobsCompleted == JobsToRun.Count)
+					if (CountedJobs.Count == JobsToRun.Count)
 					{
 						tw.WriteLine("All Jobs Completed");
 						break;
@@ -452,7 +479,7 @@ namespace SampleClient
 
 			for (int i=0; i < listView1.Items.Count; i++)
 			{
-				if (listView1.Items[i].SubItems[0].Text.Contains(jobresult.sJob))
+				if (listView1.Items[i].SubItems[0].Text == jobresult.sJob)
 				{
 					listView1.Items[i].SubItems[1].Text = jobresult.sStatus;
 					if (jobresult.fStarting == false)

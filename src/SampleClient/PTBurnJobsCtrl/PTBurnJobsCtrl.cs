@@ -102,11 +102,11 @@ namespace SampleClient.PTBurnJobsCtrl
         }
 
         /// <summary>
-        /// Same job layout, but written to a local folder instead of the server share.
+        /// Same job layout, but written to the Testing tab's job folder instead of the server share.
         /// </summary>
         private void buttonSaveAsTest_Click(object sender, EventArgs e)
         {
-            this.SendJob(@"c:\PTBurnTests\");
+            this.SendJob(Properties.Settings.Default.TestJobPath + @"\");
         }
 
         private void checkBoxUnicode_CheckedChanged(object sender, EventArgs e)
@@ -987,7 +987,7 @@ namespace SampleClient.PTBurnJobsCtrl
                 }
                 if (UtilityFunctions.UtilityFunctions.WaitUntilExists(str2, 0x2710))
                 {
-                    this.panel1.BackgroundImage = Image.FromFile(str2);
+                    this.panel1.BackgroundImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(str2)));
                 }
             }
         }

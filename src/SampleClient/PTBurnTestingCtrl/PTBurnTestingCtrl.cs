@@ -72,6 +72,7 @@ namespace SampleClient.PTBurnTestingCtrl
                 frm.sStatusFile = StatusFile;
                 frm.sLogFile = LogFile;
                 frm.nAbortRate = (uint)numericUpDownAbortRate.Value;
+                frm.fRandomizeList = checkBoxRandomizeOrder.Checked;
 
                 frm.Show();
             }
