@@ -67,7 +67,7 @@ namespace PrimeraTechnology
     public static class PTRobot
     {
         const uint RobotID = 1;
-        static readonly uint[] DriveIDs = { 101, 102 };
+        static uint[] DriveIDs = { 101, 102 };
         static readonly bool[] DriveLoaded = new bool[2];
         static DateTime BusyUntil = DateTime.MinValue;
         static OpenCloseCallback Callback;
