@@ -47,6 +47,8 @@ namespace SampleClient
         public StatusFile(string fileIn)
         {
             File = fileIn;
+            // Fields are filled during construction, as Robot does.
+            Refresh();
         }
 
         public void Refresh()
