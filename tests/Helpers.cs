@@ -99,12 +99,38 @@ namespace Tests
                 throw new Exception("in the modal window", error);
         }
 
+        static readonly Type MessageBoxForm = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm");
+
+        static string BoxText(Form box)
+        {
+            return (string)MessageBoxForm.GetField("msgbox_text", Members).GetValue(box);
+        }
+
         /// <summary>The text of the message box that open shows; the box is closed.</summary>
         public static string MessageBoxText(Action open)
         {
             string text = null;
-            Modal(open, f => { text = (string)typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm").GetField("msgbox_text", Members).GetValue(f); f.Close(); });
+            Modal(open, f => { text = BoxText(f); f.Close(); });
             return text;
+        }
+
+        /// <summary>Pumps until the condition holds, closing every message box that comes up; their texts.</summary>
+        public static List<string> MessageBoxesUntil(Func<bool> until, int timeoutMs)
+        {
+            List<string> texts = new List<string>();
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType() == MessageBoxForm && f.Visible).ToList())
+                {
+                    texts.Add(BoxText(box));
+                    box.Close();
+                }
+            };
+            closer.Start();
+            Pump(() => until() && !Application.OpenForms.Cast<Form>().Any(f => f.GetType() == MessageBoxForm), timeoutMs);
+            closer.Dispose();
+            return texts;
         }
 
         /// <summary>Types the path into an open-file dialog and presses Open.</summary>
@@ -151,8 +177,21 @@ namespace Tests
             Server.Tick();
         }
 
+        /// <summary>Ticks the server on its own thread, faster than its one second, until disposed.</summary>
+        public void Run()
+        {
+            ticking = new Thread(() => { while (!stopped) { Server.Tick(); Thread.Sleep(250); } }) { IsBackground = true };
+            ticking.Start();
+        }
+
+        Thread ticking;
+        volatile bool stopped;
+
         public void Dispose()
         {
+            stopped = true;
+            if (ticking != null)
+                ticking.Join();
             Directory.Delete(Root, true);
         }
 
