@@ -291,7 +291,8 @@ namespace Tests
             File.WriteAllText(tests + "/notes.txt", "no job here");
             new JobFile { JobID = "one", Copies = 2, Robot = "SimRobot" }.SendJobFile(tests + "/one.jrq");
             Func<bool> listed = () => list.Items.Cast<ListViewItem>().Any(i => i.Text == "one.jrq" && i.SubItems[1].Text == "2" && i.SubItems[2].Text == "SimRobot");
-            List<string> boxes = Ui.MessageBoxesUntil(listed, 10000);
+            List<string> boxes = new List<string>();
+            Ui.MessageBoxesUntil(boxes, listed, 10000);
             Assert.NotEmpty(boxes);
             Assert.All(boxes, t => Assert.Equal("Unable to load job file", t));
 

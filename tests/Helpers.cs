@@ -114,10 +114,9 @@ namespace Tests
             return text;
         }
 
-        /// <summary>Pumps until the condition holds, closing every message box that comes up; their texts.</summary>
-        public static List<string> MessageBoxesUntil(Func<bool> until, int timeoutMs)
+        /// <summary>Pumps until the condition holds, closing every message box that comes up; texts gets theirs.</summary>
+        public static void MessageBoxesUntil(List<string> texts, Func<bool> until, int timeoutMs)
         {
-            List<string> texts = new List<string>();
             System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
             closer.Tick += (s, e) =>
             {
@@ -130,7 +129,6 @@ namespace Tests
             closer.Start();
             Pump(() => until() && !Application.OpenForms.Cast<Form>().Any(f => f.GetType() == MessageBoxForm), timeoutMs);
             closer.Dispose();
-            return texts;
         }
 
         /// <summary>Types the path into an open-file dialog and presses Open.</summary>
