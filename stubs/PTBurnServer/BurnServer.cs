@@ -149,7 +149,8 @@ namespace PTBurnServer
                 {
                     using (Graphics g = Graphics.FromImage(bmp))
                         g.Clear(Color.White);
-                    bmp.Save(to + ".tmp", ImageFormat.Jpeg);
+                    using (FileStream fs = File.Create(to + ".tmp"))
+                        bmp.Save(fs, ImageFormat.Jpeg);
                 }
                 // Moved into place whole, so a client that waits for the file never reads half of it.
                 File.Delete(to);
