@@ -89,6 +89,7 @@ namespace Tests
                 "[run]", "DiscsRemaining=4", "GoodDiscs=1", "JobState=1", "[done]", "GoodDiscs=5", "JobState=2", "[failed]", "JobState=3", "CurrentStatus=Aborted",
                 "[System]", "RoboFWVer=2.1", "SystemDrives=2", "DriveLocation1=Bottom Recorder", "DriveState1=1", "DrivePercent1=40");
             StatusFile status = new StatusFile(file);
+            status.Refresh();
             Assert.Equal("2.1", status.RobotFW);
             Assert.Equal(3, status.Jobs.Count);
             Job job = null;

@@ -47,8 +47,6 @@ namespace SampleClient
         public StatusFile(string fileIn)
         {
             File = fileIn;
-            // Fields are filled during construction, as Robot does.
-            Refresh();
         }
 
         public void Refresh()

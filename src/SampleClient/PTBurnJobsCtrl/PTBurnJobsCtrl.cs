@@ -742,6 +742,7 @@ namespace SampleClient.PTBurnJobsCtrl
                 this.Server = sServerIn;
                 this.StatusFile = @"\\" + this.Server + @"\PTBurnJobs\Status\" + this.CurrentRobot.StatusFile;
                 this.MyStatusFile = new StatusFile(this.StatusFile);
+                this.MyStatusFile.Refresh();
                 // The drive choice is shown only for robots with more than one drive. It is hidden
                 // again only when a null robot is passed.
                 if (this.CurrentRobot.NumDrives > 1)
