@@ -10,12 +10,12 @@ namespace PrimeraTechnology
 {
     public enum PTRobotReturn { PTRobotSuccess = 0, OK = 0, PTRobotInvalidMedia, PTRobotEmpty, PTRobotInvalidID, PTRobotBufferTooSmall }
     public enum SystemState { Idle, Busy, Error }
-    public enum SeverityLevel { SevInfo, SevWarning, SevError }
-    public enum DriveAction { OpenDrive, CloseDrive, ToggleDrive }
-    public enum ClearDrive { ClearExistingDisc, LeaveExistingDisc }
+    public enum SeverityLevel { SevInfo }
+    public enum DriveAction { ToggleDrive }
+    public enum ClearDrive { ClearExistingDisc }
     public enum DiscLocation { LeftBin, RightBin, RejectBin }
     public enum PrintQuality { Standard, Low, Economy, High, Best }
-    public enum CartridgeType { None, Color, Black }
+    public enum CartridgeType { Color = 1, Black }
 
     public delegate void OpenCloseCallback(uint nDriveID, DriveAction action);
 
