@@ -263,10 +263,15 @@ namespace Tests
         [Fact]
         public void UnicodeEncodingIsRememberedForJobAndMessageFiles()
         {
+            Settings.Default.Reset();
             ShowTab(1);
             Get<CheckBox>(Jobs, "checkBoxUnicode").Checked = true;
             Settings.Default.Reload();
             Assert.True(Settings.Default.UnicodeEncoding);
+            Assert.Equal("/tmp/PTBurnTests", Settings.Default.TestJobPath);
+            Assert.Equal("/tmp/PTBurnTests", Settings.Default.TestJobLocations[0]);
+            Assert.Equal("/tmp/PTBurnTestResults", Settings.Default.TestResultPath);
+            Assert.Equal(1000, Settings.Default.StatusUpdateTiming);
             SendJob("wide");
             byte[] bytes = File.ReadAllBytes(share.Dir + "/" + machine + "_wide.jrq");
             Assert.Equal(new byte[] { 0xFF, 0xFE }, bytes.Take(2));

@@ -4,8 +4,8 @@ using System.Configuration;
 namespace SampleClient.Properties
 {
     /// <summary>
-    /// The user's settings, saved with Save(). The default folders are relative, so they work on
-    /// any machine.
+    /// The user's settings, saved with Save(). The default folders are full paths (rooted on the
+    /// current drive on Windows), so that the paths joined to them with backslashes stay whole.
     /// </summary>
     internal sealed class Settings : ApplicationSettingsBase
     {
@@ -14,6 +14,17 @@ namespace SampleClient.Properties
         public static Settings Default
         {
             get { return defaultInstance; }
+        }
+
+        /// <summary>
+        /// Mono writes every setting that was not assigned in this run as an empty value, so each
+        /// one is given its own value first.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties)
+                this[property.Name] = this[property.Name];
+            base.Save();
         }
 
         [UserScopedSetting]
@@ -25,7 +36,7 @@ namespace SampleClient.Properties
         }
 
         [UserScopedSetting]
-        [DefaultSettingValue("<?xml version=\"1.0\" encoding=\"utf-16\"?>\r\n<ArrayOfString xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">\r\n  <string>PTBurnTests</string>\r\n</ArrayOfString>")]
+        [DefaultSettingValue("<?xml version=\"1.0\" encoding=\"utf-16\"?>\r\n<ArrayOfString xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">\r\n  <string>/tmp/PTBurnTests</string>\r\n</ArrayOfString>")]
         public StringCollection TestJobLocations
         {
             get { return (StringCollection)this["TestJobLocations"]; }
@@ -33,7 +44,7 @@ namespace SampleClient.Properties
         }
 
         [UserScopedSetting]
-        [DefaultSettingValue("PTBurnTests")]
+        [DefaultSettingValue("/tmp/PTBurnTests")]
         public string TestJobPath
         {
             get { return (string)this["TestJobPath"]; }
@@ -41,7 +52,7 @@ namespace SampleClient.Properties
         }
 
         [UserScopedSetting]
-        [DefaultSettingValue("PTBurnTestResults")]
+        [DefaultSettingValue("/tmp/PTBurnTestResults")]
         public string TestResultPath
         {
             get { return (string)this["TestResultPath"]; }
