@@ -188,6 +188,25 @@ namespace Tests
         }
 
         [Fact]
+        public void MergeExampleShipsItsLabelIntoThePrintFolder()
+        {
+            // The build ships the label beside the program; here the program is the test runner.
+            File.Copy(AppDomain.CurrentDomain.BaseDirectory + "/MergeExample.std", Path.GetDirectoryName(Application.ExecutablePath) + "/MergeExample.std", true);
+            ShowTab(1);
+            string picture = share.Root + "/pic.jpg";
+            File.WriteAllText(picture, "jpg");
+            Get<ComboBox>(Jobs, "comboBoxPrintFile").SelectedIndex = 1;
+            Get<TextBox>(Jobs, "textBoxMergeTitle").Text = "Title";
+            Get<TextBox>(Jobs, "textBoxMergePicture").Text = picture;
+            string[] lines = SendJob("merge");
+            string print = share.Dir + "/" + machine + "_merge/Print/";
+            Assert.True(File.Exists(print + "MergeExample.std"));
+            Assert.True(File.Exists(print + "pic.jpg"));
+            Assert.Contains(@"PrintLabel=" + OnShare + @"merge\Print\MergeExample.std", lines);
+            Assert.Contains("MergeField=Title", lines);
+        }
+
+        [Fact]
         public void JobTypesAndChoicesReachTheRequestFile()
         {
             ShowTab(1);
