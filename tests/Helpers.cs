@@ -94,7 +94,10 @@ namespace Tests
             };
             timer.Start();
             open();
+            bool none = timer.Enabled;
             timer.Dispose();
+            if (none)
+                throw new Exception("no modal window came up");
             if (error != null)
                 throw new Exception("in the modal window", error);
         }

@@ -139,8 +139,8 @@ namespace Tests
         [Fact]
         public void PrinterSettingsKeepWhatSetKeepsAndCancelDrops()
         {
-            Button open = Get<Button>("buttonPrinterSettings");
-            Ui.Modal(open.PerformClick, f =>
+            Action open = () => Ui.Call(ctrl, "buttonPrinterSettings_Click", null, EventArgs.Empty);
+            Ui.Modal(open, f =>
             {
                 Assert.Equal(26, Ui.Find<NumericUpDown>(f, "numericUpDownInnerDiam").Value);
                 Assert.Equal(10, Ui.Find<NumericUpDown>(f, "numericUpDownOuterMargin").Value);
@@ -150,14 +150,15 @@ namespace Tests
                 Ui.Find<Button>(f, "buttonSet").PerformClick();
                 f.Close();
             });
-            Ui.Modal(open.PerformClick, f =>
+            Ui.Modal(open, f =>
             {
                 Assert.Equal(30, Ui.Find<NumericUpDown>(f, "numericUpDownInnerDiam").Value);
                 Assert.Equal("Best", Ui.Find<ComboBox>(f, "comboBoxPrintQuality").Text);
+                Assert.Equal(5, Ui.Find<ComboBox>(f, "comboBoxPrintQuality").Items.Count);
                 Ui.Find<NumericUpDown>(f, "numericUpDownInnerDiam").Value = 40;
                 Ui.Find<Button>(f, "buttonCancel").PerformClick();
             });
-            Ui.Modal(open.PerformClick, f =>
+            Ui.Modal(open, f =>
             {
                 Assert.Equal(30, Ui.Find<NumericUpDown>(f, "numericUpDownInnerDiam").Value);
                 f.Close();

@@ -25,7 +25,9 @@ namespace PTRobotUserControl
         private void FormPrinterSettings_Load(object sender, EventArgs e)
         {
             // The order of these items must follow the numeric values of PrintQuality, because the
-            // selected index is converted to and from the enum directly.
+            // selected index is converted to and from the enum directly. The dialog is kept and
+            // loads at each opening, so the list is emptied first.
+            this.comboBoxPrintQuality.Items.Clear();
             this.comboBoxPrintQuality.Items.Add(PrintQuality.Standard.ToString());
             this.comboBoxPrintQuality.Items.Add(PrintQuality.Low.ToString());
             this.comboBoxPrintQuality.Items.Add(PrintQuality.Economy.ToString());
