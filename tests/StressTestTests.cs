@@ -101,11 +101,15 @@ namespace Tests
         {
             ShowTab(1);
             ShowTab(2);
+            string file = share.Root + "/one.txt";
+            File.WriteAllText(file, "1");
+            Ui.Drop(main.jobsCtrl, "listView1_DragDrop", file);
             Get<TextBox>(main.jobsCtrl, "textBoxJobName").Text = "st";
             Ui.Call(main.jobsCtrl, "buttonSaveAsTest_Click", null, EventArgs.Empty);
             Ui.Call(main.jobsCtrl, "buttonSaveAsTest_Click", null, EventArgs.Empty);
             string name = Environment.MachineName + "_st";
             Assert.True(File.Exists(tests + "/" + name + ".jrq"));
+            Assert.True(File.Exists(tests + "/" + name + "/Data/one.txt"));
             Assert.True(File.Exists(tests + "/" + name + "(1).jrq"));
             Assert.True(Directory.Exists(tests + "/" + name + "(1)"));
             ListView list = Get<ListView>(main.testingCtrl, "listViewTestJobs");
