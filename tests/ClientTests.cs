@@ -185,6 +185,18 @@ namespace Tests
 
             ShowTab(1);
             Assert.Equal("Please change the name of the job and try again", Ui.MessageBoxText(() => Get<Button>(Jobs, "buttonGo").PerformClick()));
+
+            // A second job with the label cleared, and two files of one name from two folders.
+            Directory.CreateDirectory(src + "/other");
+            File.WriteAllText(src + "/other/one.txt", "other");
+            Get<Button>(Jobs, "buttonClearPrint").PerformClick();
+            Ui.Drop(Jobs, "listView1_DragDrop", src + "/other/one.txt");
+            string[] second = SendJob("second");
+            Assert.DoesNotContain(second, l => l.StartsWith("PrintLabel="));
+            Assert.Contains(@"Data=" + OnShare + @"second\Data\one.txt>\one.txt", second);
+            Assert.Contains(@"Data=" + OnShare + @"second\Data\2\one.txt>\one.txt", second);
+            Assert.Equal("1", File.ReadAllText(share.Dir + "/" + machine + "_second/Data/one.txt"));
+            Assert.Equal("other", File.ReadAllText(share.Dir + "/" + machine + "_second/Data/2/one.txt"));
         }
 
         [Fact]

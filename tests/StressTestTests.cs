@@ -94,6 +94,11 @@ namespace Tests
             Image preview = Get<Panel>(main.jobsCtrl, "panel1").BackgroundImage;
             Assert.NotNull(preview);
             Assert.Equal(339, preview.Width);
+
+            // Browsing again replaces the preview and lets the earlier one go.
+            Ui.Modal(() => Get<Button>(main.jobsCtrl, "buttonPrintFileBrowse").PerformClick(), f => Ui.ByText<Button>(f, "Cancel").PerformClick());
+            Assert.NotSame(preview, Get<Panel>(main.jobsCtrl, "panel1").BackgroundImage);
+            Assert.Throws<ArgumentException>(() => preview.Width);
         }
 
         [Fact]

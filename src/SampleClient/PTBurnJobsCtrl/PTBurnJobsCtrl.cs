@@ -156,7 +156,8 @@ namespace SampleClient.PTBurnJobsCtrl
 
         private void comboBoxPrintFile_DragOver(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.All;
+            // Only files are taken; DragDrop reads the dropped data as a list of paths.
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.All : DragDropEffects.None;
         }
 
         private void comboBoxPrintFile_SelectedIndexChanged(object sender, EventArgs e)
@@ -644,7 +645,8 @@ namespace SampleClient.PTBurnJobsCtrl
 
         private void listView1_DragOver(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.All;
+            // Only files are taken; DragDrop reads the dropped data as a list of paths.
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.All : DragDropEffects.None;
         }
 
         private void listView1_KeyDown(object sender, KeyEventArgs e)
@@ -773,9 +775,10 @@ namespace SampleClient.PTBurnJobsCtrl
             this.myJob.ClientID = Environment.MachineName;
             this.myJob.VolumeName = this.textBoxVolume.Text;
             // myJob is created once and kept between sends, and FormOptions edits the same object.
-            // Clearing Data stops entries from an earlier send from piling up. Other fields keep
-            // their last values.
+            // Clearing Data and the label fields stops entries from an earlier send from piling up
+            // or being sent again. Other fields keep their last values.
             this.myJob.Data.Clear();
+            this.myJob.PrintLabel = this.myJob.MergeTitle = this.myJob.MergePicture = null;
             if (!this.checkBoxUseAnyRobot.Checked)
             {
                 this.myJob.Robot = this.CurrentRobot.Name;
@@ -890,8 +893,16 @@ namespace SampleClient.PTBurnJobsCtrl
                     Directory.CreateDirectory(str4);
                     for (int i = 0; i < this.listView1.Items.Count; i++)
                     {
+                        // A file or folder whose name an earlier entry already took is copied into
+                        // a subfolder named after its row, so no copy meets another.
+                        string str7 = str4 + @"\" + Path.GetFileName(this.listView1.Items[i].SubItems[0].Text);
+                        if (File.Exists(str7) || Directory.Exists(str7))
+                        {
+                            Directory.CreateDirectory(str4 + @"\" + i.ToString());
+                            str7 = str4 + @"\" + i.ToString() + @"\" + Path.GetFileName(this.listView1.Items[i].SubItems[0].Text);
+                        }
                         DataEntry entry = new DataEntry {
-                            File = str4 + @"\" + Path.GetFileName(this.listView1.Items[i].SubItems[0].Text),
+                            File = str7,
                             FileTo = this.listView1.Items[i].SubItems[1].Text,
                             Session = 0
                         };
@@ -914,15 +925,13 @@ namespace SampleClient.PTBurnJobsCtrl
                         string str6 = this.listView1.Items[i].SubItems[0].Text;
                         if (File.Exists(str6))
                         {
-                            // File.Copy here does not overwrite. Two list entries with the same
-                            // file name map to the same destination, so the second copy throws.
-                            File.Copy(str6, str4 + @"\" + Path.GetFileName(str6));
+                            File.Copy(str6, str7);
                             continue;
                         }
                         if (Directory.Exists(str6))
                         {
                             DirectoryInfo srcPath = new DirectoryInfo(str6);
-                            DirectoryInfo destPath = new DirectoryInfo(str4 + @"\" + Path.GetFileName(str6));
+                            DirectoryInfo destPath = new DirectoryInfo(str7);
                             copyDirectory(srcPath, destPath, true);
                         }
                     }
@@ -953,6 +962,14 @@ namespace SampleClient.PTBurnJobsCtrl
                 // A new preview request is written only when none is waiting on the share.
                 if (!File.Exists(path))
                 {
+                    str2 = Path.GetDirectoryName(Application.ExecutablePath) + @"\PrintPreview.jpg";
+                    // The old preview is deleted so that the wait below ends only when a new image
+                    // is written. 0x2710 is 10000. It is deleted before the request file is opened,
+                    // so a failed delete leaves no request half written.
+                    if (File.Exists(str2))
+                    {
+                        File.Delete(str2);
+                    }
                     // The setting chooses UTF-16 for the request file. Without it, StreamWriter
                     // writes UTF-8.
                     if (Properties.Settings.Default.UnicodeEncoding)
@@ -962,13 +979,6 @@ namespace SampleClient.PTBurnJobsCtrl
                     else
                     {
                         writer = new StreamWriter(path);
-                    }
-                    str2 = Path.GetDirectoryName(Application.ExecutablePath) + @"\PrintPreview.jpg";
-                    // The old preview is deleted so that the wait below ends only when a new image
-                    // is written. 0x2710 is 10000.
-                    if (File.Exists(str2))
-                    {
-                        File.Delete(str2);
                     }
                     if (writer != null)
                     {
@@ -986,8 +996,14 @@ namespace SampleClient.PTBurnJobsCtrl
                         writer.Close();
                     }
                 }
-                if (UtilityFunctions.UtilityFunctions.WaitUntilExists(str2, 0x2710))
+                // When another request was already waiting, none was written here and nothing is
+                // waited for.
+                if ((str2 != null) && UtilityFunctions.UtilityFunctions.WaitUntilExists(str2, 0x2710))
                 {
+                    if (this.panel1.BackgroundImage != null)
+                    {
+                        this.panel1.BackgroundImage.Dispose();
+                    }
                     this.panel1.BackgroundImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(str2)));
                 }
             }
