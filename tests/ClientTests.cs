@@ -76,6 +76,10 @@ namespace Tests
             Assert.Equal("Simulated Recorder 1 Bottom Recorder", Get<Label>(Status, "labelDriveDesc2").Text);
             Assert.True(Get<GroupBox>(Jobs, "groupBoxSetOptions").Enabled);
             Assert.True(Get<Button>(Testing, "buttonStartTest").Enabled);
+            Status.SetRobot(null, share.Name);
+            Ui.Wait(1500);
+            Assert.Equal("None", Get<Label>(Status, "labelRobotName").Text);
+            Assert.Equal("", Get<Label>(Status, "labelRobotDetails").Text);
 
             using (FormMain none = new FormMain("tmp/no-such-share"))
             {
@@ -336,6 +340,15 @@ namespace Tests
             Assert.Empty(list.CheckedItems);
             Get<Button>(Testing, "buttonCheckAll").PerformClick();
             Assert.Equal(list.Items.Count, list.CheckedItems.Count);
+
+            // A second location, once chosen, is the folder watched for new jobs.
+            string other = share.Root + "/Other";
+            Settings.Default.TestJobLocations.Add(other);
+            Get<ComboBox>(Testing, "comboBoxLocations").Items.Add(other);
+            Get<ComboBox>(Testing, "comboBoxLocations").SelectedIndex = 1;
+            Assert.Empty(list.Items);
+            new JobFile { JobID = "two", Copies = 1 }.SendJobFile(other + "/two.jrq");
+            Ui.Pump(() => list.Items.Count == 1 && list.Items[0].Text == "two.jrq", 10000);
 
             Get<TextBox>(Testing, "textBoxTestReport").Text = share.Root + "/Reports";
             Settings.Default.Reload();

@@ -78,6 +78,7 @@ namespace Tests
             SystemStatus status = new SystemStatus(dir + "/");
             Write("SystemStatus.txt", Encoding.Unicode, "[RobotList]", "Robot0=A", "Robot1=B", "[A]", "NumJobs=1");
             status.Refresh();
+            status.Refresh();
             Assert.Equal(2, status.Robots.Count);
             Assert.Equal(1u, ((Robot)status.Robots[0]).NumJobs);
         }

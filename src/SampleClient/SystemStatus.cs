@@ -22,11 +22,12 @@ namespace SampleClient
 
         /// <summary>
         /// This reads Robot0, Robot1, … and stops at the first missing entry, so a gap hides later
-        /// robots. The list is never cleared, so repeated calls append again.
+        /// robots. The list is emptied first, so each call lists every robot once.
         /// </summary>
         public void Refresh()
         {
             int nRobotIndex = 0;
+            Robots.Clear();
 
             if (System.IO.File.Exists(file))
             {

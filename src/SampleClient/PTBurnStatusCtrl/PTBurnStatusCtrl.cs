@@ -25,11 +25,14 @@ namespace SampleClient.PTBurnStatusCtrl
             String bitmapFilename;
             Image image;
 
-            // A null robot disables both group boxes and blanks the picture and name.
+            // A null robot disables both group boxes and blanks the picture and name. The robot
+            // and its status file are dropped too, so the timer shows no earlier robot again.
             if (currentRobotIn == null)
             {
                 groupBox3.Enabled = false;
                 groupBox4.Enabled = false;
+                CurrentRobot = null;
+                myStatusFile = null;
                 pictureBoxRobot.Image = null;
                 labelRobotName.Text = "None";
                 labelRobotDetails.Text = "";
@@ -63,8 +66,11 @@ namespace SampleClient.PTBurnStatusCtrl
                 // had.
                 if(System.IO.File.Exists(bitmapFilename))
                 {
-                    // Image.FromFile keeps the file open until the Image is disposed.
+                    // Image.FromFile keeps the file open until the Image is disposed, so the
+                    // earlier robot's picture is disposed when it is replaced.
                     image = Image.FromFile(bitmapFilename);
+                    if (pictureBoxRobot.Image != null)
+                        pictureBoxRobot.Image.Dispose();
                     pictureBoxRobot.Image = image;
                 }
 

@@ -194,6 +194,8 @@ namespace SampleClient.PTBurnTestingCtrl
             Properties.Settings.Default.TestJobPath = Properties.Settings.Default.TestJobLocations[comboBoxLocations.SelectedIndex];
             Properties.Settings.Default.Save();
             UpdateTestJobList();
+            // The watcher follows the chosen folder, which UpdateTestJobList has created.
+            fileSystemWatcher1.Path = new DirectoryInfo(Properties.Settings.Default.TestJobPath).FullName;
         }
     }
 }
