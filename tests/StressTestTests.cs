@@ -190,6 +190,23 @@ namespace Tests
         }
 
         [Fact]
+        public void AWorkerThatFailsSaysSoInEitherMode()
+        {
+            TestJob("a", 1);
+            // The job is already on the share, and no server takes it away.
+            File.Copy(tests + "/a.jrq", share.Dir + "/a.jrq");
+            foreach (bool independently in new[] { true, false })
+            {
+                Start(independently, 1);
+                Ui.MessageBoxesUntil(boxes, () => boxes.Any(), 10000);
+                Assert.StartsWith("Testing Failed.  ", boxes.Single());
+                boxes.Clear();
+                foreach (Form f in Application.OpenForms.OfType<FormRunTest>().ToList())
+                    f.Close();
+            }
+        }
+
+        [Fact]
         public void CancelStopsTheWorkerThatRunsInEitherMode()
         {
             share.Run();

@@ -47,6 +47,9 @@ namespace SampleClient
 		public uint nAbortRate;
 		public bool fRandomizeList;
 		private string sResultsDirectory;
+		// The report that the running worker writes. RunWorkerCompleted closes it as well, because
+		// a worker that stops on an error never reaches its own Close.
+		private TextWriter tw;
 
 		private ProgressBar progressBar1;
 		private Label label1;
@@ -71,7 +74,6 @@ namespace SampleClient
 		private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
 		{
 			JobResult jobresult = new JobResult();
-			TextWriter tw;
 			if (SampleClient.Properties.Settings.Default.UnicodeEncoding)
 				tw = new StreamWriter(sReportFile, false, Encoding.Unicode);
 			else
@@ -292,7 +294,12 @@ namespace SampleClient
 
 		private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			MessageBox.Show("Testing Complete.  See Complete Report for details.\n\n" + sReportFile);
+			if (tw != null)
+				tw.Close();
+			if (e.Error != null)
+				MessageBox.Show("Testing Failed.  " + e.Error.Message + "  See Complete Report for details.\n\n" + sReportFile);
+			else
+				MessageBox.Show("Testing Complete.  See Complete Report for details.\n\n" + sReportFile);
 		}
 
 		private void FormRunTest_Load(object sender, EventArgs e)
@@ -364,7 +371,6 @@ namespace SampleClient
 		private void backgroundWorkerRunAll_DoWork(object sender, DoWorkEventArgs e)
 		{
 			JobResult jobresult = new JobResult();
-			TextWriter tw;
 			if (SampleClient.Properties.Settings.Default.UnicodeEncoding)
 				tw = new StreamWriter(sReportFile, false, Encoding.Unicode);
 			else
@@ -509,7 +515,12 @@ namespace SampleClient
 
 		private void backgroundWorkerRunAll_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			MessageBox.Show("Testing Complete.  See Complete Report for details.\n\n" + sReportFile);
+			if (tw != null)
+				tw.Close();
+			if (e.Error != null)
+				MessageBox.Show("Testing Failed.  " + e.Error.Message + "  See Complete Report for details.\n\n" + sReportFile);
+			else
+				MessageBox.Show("Testing Complete.  See Complete Report for details.\n\n" + sReportFile);
 		}
 
 		protected override void Dispose(bool disposing)
