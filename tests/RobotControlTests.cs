@@ -104,14 +104,14 @@ namespace Tests
         }
 
         [Fact]
-        public void OpenCloseTogglesTheFirstDrive()
+        public void OpenCloseTogglesTheSelectedDrive()
         {
             List<string> calls = new List<string>();
             PTRobot.SetOpenCloseCallback((drive, action) => calls.Add(drive + " " + action));
             Get<ListBox>("ListBoxDrives").SelectedIndex = 1;
             Get<Button>("ButtonOpenClose").PerformClick();
             PTRobot.SetOpenCloseCallback(null);
-            Assert.Equal(new[] { "101 ToggleDrive" }, calls);
+            Assert.Equal(new[] { "102 ToggleDrive" }, calls);
         }
 
         [Fact]
@@ -216,13 +216,15 @@ namespace Tests
             Get<NumericUpDown>("numericUpDown1").Value = 3;
             Get<CheckBox>("checkBoxRecorders").Checked = true;
             Get<CheckBox>("checkBoxPrinter").Checked = true;
+            string label = Path.Combine(dir, "dropped.std");
+            Ui.Drop(ctrl, "PrintFileTextBox_DragDrop", label);
             List<string> steps = new List<string>();
             List<uint> drives = new List<uint>();
             int bar = 0;
             Go(steps, drives, ref bar);
 
             Assert.Equal(new uint[] { 101, 102, 101 }, drives);
-            Assert.Equal(new[] { "Loading Drive", "Loading Printer from Drive", "Unloading Printer" }, steps.Where(s => s != "Running Test...").Take(3));
+            Assert.Equal(new[] { "Loading Drive", "Loading Printer from Drive", "Printing" + label, "Unloading Printer" }, steps.Where(s => s != "Running Test...").Take(4));
             Assert.Equal("Finished", steps.Last());
             Assert.Equal(100, bar);
         }

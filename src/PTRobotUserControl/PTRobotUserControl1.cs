@@ -285,6 +285,7 @@ namespace PTRobotUserControl
             // Modal; this handler returns only after the run form closes.
             FormRunTest frmRunTest = new FormRunTest(ts);
             frmRunTest.ShowDialog();
+            frmRunTest.Dispose();
 
         }
         private void ButtonEnumDrives_Click(object sender, EventArgs e)
@@ -293,8 +294,12 @@ namespace PTRobotUserControl
         }
         private void ButtonOpenClose_Click(object sender, EventArgs e)
         {
-            // Always acts on the first drive, whatever is selected in the list.
-            PTRobot.OpenCloseDrive(DriveArray[0], DriveAction.ToggleDrive);
+            int i = 0;
+
+            // No selection (-1) and the first entry both resolve to drive 0.
+            if (ListBoxDrives.SelectedIndex > 0)
+                i = ListBoxDrives.SelectedIndex;
+            PTRobot.OpenCloseDrive(DriveArray[i], DriveAction.ToggleDrive);
         }
         private void PTRobotUserControl1_Load(object sender, EventArgs e)
         {
@@ -410,38 +415,40 @@ namespace PTRobotUserControl
         }
         private void groupBox3_DragOver(object sender, DragEventArgs e)
         {
-            // DragDrop is raised only when the effect is not None.
-            e.Effect = DragDropEffects.All;
+            // DragDrop is raised only when the effect is not None, so only files are taken.
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.All : DragDropEffects.None;
         }
 
         private void groupBox3_DragDrop(object sender, DragEventArgs e)
         {
-            // Only the first dropped path is used, and only the text box changes. PrintFile, which
-            // buttonGo sends, is set by Browse.
+            // Only the first dropped path is used. It becomes PrintFile, which buttonGo sends, as
+            // with Browse.
             string[] arrFilePaths = (string[])(e.Data.GetData(DataFormats.FileDrop));
             foreach (string strPath in arrFilePaths)
             {
                 PrintFileTextBox.Text = strPath;
+                PrintFile = strPath;
                 break;
             }
         }
 
         private void PrintFileTextBox_DragDrop(object sender, DragEventArgs e)
         {
-            // Only the first dropped path is used, and only the text box changes. PrintFile, which
-            // buttonGo sends, is set by Browse.
+            // Only the first dropped path is used. It becomes PrintFile, which buttonGo sends, as
+            // with Browse.
             string[] arrFilePaths = (string[])(e.Data.GetData(DataFormats.FileDrop));
             foreach (string strPath in arrFilePaths)
             {
                 PrintFileTextBox.Text = strPath;
+                PrintFile = strPath;
                 break;
             }
         }
 
         private void PrintFileTextBox_DragOver(object sender, DragEventArgs e)
         {
-            // DragDrop is raised only when the effect is not None.
-            e.Effect = DragDropEffects.All;
+            // DragDrop is raised only when the effect is not None, so only files are taken.
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.All : DragDropEffects.None;
         }
     }
 }
