@@ -515,12 +515,7 @@ namespace SampleClient
 
 		private void backgroundWorkerRunAll_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			if (tw != null)
-				tw.Close();
-			if (e.Error != null)
-				MessageBox.Show("Testing Failed.  " + e.Error.Message + "  See Complete Report for details.\n\n" + sReportFile);
-			else
-				MessageBox.Show("Testing Complete.  See Complete Report for details.\n\n" + sReportFile);
+			backgroundWorker1_RunWorkerCompleted(sender, e);
 		}
 
 		protected override void Dispose(bool disposing)
