@@ -48,31 +48,31 @@ namespace SampleClient.PTBurnJobsCtrl
 
         private void buttonGo_Click(object sender, EventArgs e)
         {
-            bool flag = false;
-            DirectoryInfo info = new DirectoryInfo(@"\\" + this.Server + @"\PTBurnJobs\");
-            foreach (DirectoryInfo info2 in info.GetDirectories())
+            bool jobNameTaken = false;
+            DirectoryInfo jobsFolder = new DirectoryInfo(@"\\" + this.Server + @"\PTBurnJobs\");
+            foreach (DirectoryInfo folder in jobsFolder.GetDirectories())
             {
                 // The match ignores case and only looks at the end of the name. For example, job
                 // "test" is refused if the share holds "PC1_test" or "mytest". An empty job name
                 // matches every entry.
-                if (info2.Name.EndsWith(this.textBoxJobName.Text, true, null))
+                if (folder.Name.EndsWith(this.textBoxJobName.Text, true, null))
                 {
-                    flag = true;
+                    jobNameTaken = true;
                     break;
                 }
             }
-            if (!flag)
+            if (!jobNameTaken)
             {
-                foreach (FileInfo info3 in info.GetFiles())
+                foreach (FileInfo file in jobsFolder.GetFiles())
                 {
-                    if (info3.Name.EndsWith(this.textBoxJobName.Text, true, null))
+                    if (file.Name.EndsWith(this.textBoxJobName.Text, true, null))
                     {
-                        flag = true;
+                        jobNameTaken = true;
                         break;
                     }
                 }
             }
-            if (flag)
+            if (jobNameTaken)
             {
                 MessageBox.Show("Please change the name of the job and try again");
             }
@@ -145,10 +145,10 @@ namespace SampleClient.PTBurnJobsCtrl
         private void comboBoxPrintFile_DragDrop(object sender, DragEventArgs e)
         {
             // Only the first dropped path is used. It replaces print slot 0.
-            foreach (string str in (string[]) e.Data.GetData(DataFormats.FileDrop))
+            foreach (string file in (string[]) e.Data.GetData(DataFormats.FileDrop))
             {
                 this.comboBoxPrintFile.Items.RemoveAt(0);
-                this.comboBoxPrintFile.Items.Insert(0, str);
+                this.comboBoxPrintFile.Items.Insert(0, file);
                 this.comboBoxPrintFile.SelectedIndex = 0;
                 return;
             }
@@ -195,15 +195,15 @@ namespace SampleClient.PTBurnJobsCtrl
             {
                 destPath.Create();
             }
-            foreach (FileInfo info in srcPath.GetFiles())
+            foreach (FileInfo file in srcPath.GetFiles())
             {
-                info.CopyTo(Path.Combine(destPath.FullName, info.Name), true);
+                file.CopyTo(Path.Combine(destPath.FullName, file.Name), true);
             }
             if (recursive)
             {
-                foreach (DirectoryInfo info2 in srcPath.GetDirectories())
+                foreach (DirectoryInfo subFolder in srcPath.GetDirectories())
                 {
-                    copyDirectory(info2, new DirectoryInfo(Path.Combine(destPath.FullName, info2.Name)), recursive);
+                    copyDirectory(subFolder, new DirectoryInfo(Path.Combine(destPath.FullName, subFolder.Name)), recursive);
                 }
             }
         }
@@ -631,14 +631,12 @@ namespace SampleClient.PTBurnJobsCtrl
 
         private void listView1_DragDrop(object sender, DragEventArgs e)
         {
-            foreach (string str in (string[]) e.Data.GetData(DataFormats.FileDrop))
+            foreach (string file in (string[]) e.Data.GetData(DataFormats.FileDrop))
             {
                 // Sub-item 0 keeps the full source path in the zero-width File column. Sub-item 1
                 // is the place on disc, which defaults to the root. Example: C:\x\a.txt becomes
                 // \a.txt.
-                string[] items = new string[] { str, @"\" + Path.GetFileName(str) };
-                ListViewItem item = new ListViewItem(items);
-                this.listView1.Items.Add(item);
+                this.listView1.Items.Add(new ListViewItem(new string[] { file, @"\" + Path.GetFileName(file) }));
                 this.labelDragFiles.Visible = false;
             }
         }
@@ -667,11 +665,10 @@ namespace SampleClient.PTBurnJobsCtrl
                 if (this.listView1.SelectedItems.Count > 0)
                 {
                     // Only the first selected row is edited. Only its place on disc changes.
-                    FormChangePath path = new FormChangePath(this.listView1.SelectedItems[0].SubItems[1].Text);
-                    DialogResult result = path.ShowDialog();
-                    if (result == DialogResult.OK)
+                    FormChangePath changePath = new FormChangePath(this.listView1.SelectedItems[0].SubItems[1].Text);
+                    if (changePath.ShowDialog() == DialogResult.OK)
                     {
-                        this.listView1.SelectedItems[0].SubItems[1].Text = path.PathTo;
+                        this.listView1.SelectedItems[0].SubItems[1].Text = changePath.PathTo;
                     }
                 }
             }
@@ -823,53 +820,53 @@ namespace SampleClient.PTBurnJobsCtrl
             // the name is free. Example: machine PC1, job "test": PC1_test.jrq is taken, so the
             // next tries are PC1_test(1).jrq, then PC1_test(2).jrq.
             string jobID = this.myJob.ClientID + "_" + this.myJob.JobID;
-            int num = 1;
-            string str2;
+            int suffix = 1;
+            string requestFile;
             while (true)
             {
                 if (this.checkBoxSimulate.Checked)
                 {
-                    str2 = Folder + jobID + "._rq";
+                    requestFile = Folder + jobID + "._rq";
                 }
                 else
                 {
-                    str2 = Folder + jobID + ".jrq";
+                    requestFile = Folder + jobID + ".jrq";
                 }
-                if (!File.Exists(str2))
+                if (!File.Exists(requestFile))
                 {
                     break;
                 }
-                jobID = this.myJob.ClientID + "_" + this.myJob.JobID + "(" + num.ToString() + ")";
-                num++;
+                jobID = this.myJob.ClientID + "_" + this.myJob.JobID + "(" + suffix.ToString() + ")";
+                suffix++;
             }
-            string str3 = Folder + jobID;
-            string str4 = Folder + jobID + @"\Data";
-            string str5 = Folder + jobID + @"\Print";
+            string jobFolder = Folder + jobID;
+            string dataFolder = Folder + jobID + @"\Data";
+            string printFolder = Folder + jobID + @"\Print";
             // When a folder with the chosen name already exists, nothing is copied and no request
             // file is written. The loop above only checks request files, not folders.
-            if (!Directory.Exists(str3))
+            if (!Directory.Exists(jobFolder))
             {
-                Directory.CreateDirectory(str3);
+                Directory.CreateDirectory(jobFolder);
                 // Print slot 0 holds the user's label file, and index 1 is the built-in merge
                 // example. A print folder is made if either is in use.
                 if (!string.IsNullOrEmpty(this.comboBoxPrintFile.Items[0].ToString()) || (this.comboBoxPrintFile.SelectedIndex == 1))
                 {
-                    Directory.CreateDirectory(str5);
-                    string path;
+                    Directory.CreateDirectory(printFolder);
+                    string labelSource;
                     if (this.comboBoxPrintFile.SelectedIndex == 0)
                     {
-                        path = this.comboBoxPrintFile.Items[0].ToString();
-                        this.myJob.PrintLabel = str5 + @"\" + Path.GetFileName(this.comboBoxPrintFile.Items[0].ToString());
+                        labelSource = this.comboBoxPrintFile.Items[0].ToString();
+                        this.myJob.PrintLabel = printFolder + @"\" + Path.GetFileName(this.comboBoxPrintFile.Items[0].ToString());
                     }
                     else
                     {
-                        path = Path.GetDirectoryName(Application.ExecutablePath) + @"\MergeExample.std";
-                        this.myJob.PrintLabel = str5 + @"\MergeExample.std";
+                        labelSource = Path.GetDirectoryName(Application.ExecutablePath) + @"\MergeExample.std";
+                        this.myJob.PrintLabel = printFolder + @"\MergeExample.std";
                         // A merge picture is copied only if the path exists. Otherwise the job
                         // carries an empty picture.
                         if (File.Exists(this.textBoxMergePicture.Text))
                         {
-                            this.myJob.MergePicture = str5 + @"\" + Path.GetFileName(this.textBoxMergePicture.Text);
+                            this.myJob.MergePicture = printFolder + @"\" + Path.GetFileName(this.textBoxMergePicture.Text);
                             File.Copy(this.textBoxMergePicture.Text, this.myJob.MergePicture);
                         }
                         else
@@ -881,7 +878,7 @@ namespace SampleClient.PTBurnJobsCtrl
                     // A failed label copy is reported but does not stop the job.
                     try
                     {
-                        File.Copy(path, this.myJob.PrintLabel);
+                        File.Copy(labelSource, this.myJob.PrintLabel);
                     }
                     catch (Exception exception)
                     {
@@ -890,19 +887,19 @@ namespace SampleClient.PTBurnJobsCtrl
                 }
                 if (this.listView1.Items.Count > 0)
                 {
-                    Directory.CreateDirectory(str4);
+                    Directory.CreateDirectory(dataFolder);
                     for (int i = 0; i < this.listView1.Items.Count; i++)
                     {
                         // A file or folder whose name an earlier entry already took is copied into
                         // a subfolder named after its row, so no copy meets another.
-                        string str7 = str4 + @"\" + Path.GetFileName(this.listView1.Items[i].SubItems[0].Text);
-                        if (File.Exists(str7) || Directory.Exists(str7))
+                        string dataCopy = dataFolder + @"\" + Path.GetFileName(this.listView1.Items[i].SubItems[0].Text);
+                        if (File.Exists(dataCopy) || Directory.Exists(dataCopy))
                         {
-                            Directory.CreateDirectory(str4 + @"\" + i.ToString());
-                            str7 = str4 + @"\" + i.ToString() + @"\" + Path.GetFileName(this.listView1.Items[i].SubItems[0].Text);
+                            Directory.CreateDirectory(dataFolder + @"\" + i.ToString());
+                            dataCopy = dataFolder + @"\" + i.ToString() + @"\" + Path.GetFileName(this.listView1.Items[i].SubItems[0].Text);
                         }
                         DataEntry entry = new DataEntry {
-                            File = str7,
+                            File = dataCopy,
                             FileTo = this.listView1.Items[i].SubItems[1].Text,
                             Session = 0
                         };
@@ -922,17 +919,15 @@ namespace SampleClient.PTBurnJobsCtrl
                             entry.DataType = DataFileType.DATA;
                         }
                         this.myJob.Data.Add(entry);
-                        string str6 = this.listView1.Items[i].SubItems[0].Text;
-                        if (File.Exists(str6))
+                        string source = this.listView1.Items[i].SubItems[0].Text;
+                        if (File.Exists(source))
                         {
-                            File.Copy(str6, str7);
+                            File.Copy(source, dataCopy);
                             continue;
                         }
-                        if (Directory.Exists(str6))
+                        if (Directory.Exists(source))
                         {
-                            DirectoryInfo srcPath = new DirectoryInfo(str6);
-                            DirectoryInfo destPath = new DirectoryInfo(str7);
-                            copyDirectory(srcPath, destPath, true);
+                            copyDirectory(new DirectoryInfo(source), new DirectoryInfo(dataCopy), true);
                         }
                     }
                 }
@@ -943,42 +938,42 @@ namespace SampleClient.PTBurnJobsCtrl
                     this.myJob.ReadDataFormat = this.comboBoxReadFormat.SelectedItem.ToString();
                     this.myJob.ReadDataTo = this.textBoxReadTo.Text;
                     this.myJob.CreateSubFolders = this.checkBoxCreateSubFolders.Checked;
-                    this.myJob.SendReadJob(str2);
+                    this.myJob.SendReadJob(requestFile);
                 }
                 else
                 {
-                    this.myJob.SendJobFile(str2);
+                    this.myJob.SendJobFile(requestFile);
                 }
             }
         }
 
         private void UpdatePreview()
         {
-            string str2 = null;
+            string previewFile = null;
             if (!string.IsNullOrEmpty(this.comboBoxPrintFile.Items[this.comboBoxPrintFile.SelectedIndex].ToString()) && File.Exists(this.comboBoxPrintFile.Items[this.comboBoxPrintFile.SelectedIndex].ToString()))
             {
                 TextWriter writer;
-                string path = @"\\" + this.Server + @"\PTBurnJobs\GenPreview.ptm";
+                string messageFile = @"\\" + this.Server + @"\PTBurnJobs\GenPreview.ptm";
                 // A new preview request is written only when none is waiting on the share.
-                if (!File.Exists(path))
+                if (!File.Exists(messageFile))
                 {
-                    str2 = Path.GetDirectoryName(Application.ExecutablePath) + @"\PrintPreview.jpg";
+                    previewFile = Path.GetDirectoryName(Application.ExecutablePath) + @"\PrintPreview.jpg";
                     // The old preview is deleted so that the wait below ends only when a new image
-                    // is written. 0x2710 is 10000. It is deleted before the request file is opened,
-                    // so a failed delete leaves no request half written.
-                    if (File.Exists(str2))
+                    // is written. It is deleted before the request file is opened, so a failed
+                    // delete leaves no request half written.
+                    if (File.Exists(previewFile))
                     {
-                        File.Delete(str2);
+                        File.Delete(previewFile);
                     }
                     // The setting chooses UTF-16 for the request file. Without it, StreamWriter
                     // writes UTF-8.
                     if (Properties.Settings.Default.UnicodeEncoding)
                     {
-                        writer = new StreamWriter(path, false, Encoding.Unicode);
+                        writer = new StreamWriter(messageFile, false, Encoding.Unicode);
                     }
                     else
                     {
-                        writer = new StreamWriter(path);
+                        writer = new StreamWriter(messageFile);
                     }
                     if (writer != null)
                     {
@@ -991,20 +986,20 @@ namespace SampleClient.PTBurnJobsCtrl
                         {
                             writer.WriteLine("PathFrom=" + Path.GetDirectoryName(Application.ExecutablePath) + "MergeExample.std");
                         }
-                        writer.WriteLine("PathTo=" + str2);
+                        writer.WriteLine("PathTo=" + previewFile);
                         writer.WriteLine("DPI=72");
                         writer.Close();
                     }
                 }
                 // When another request was already waiting, none was written here and nothing is
                 // waited for.
-                if ((str2 != null) && UtilityFunctions.UtilityFunctions.WaitUntilExists(str2, 0x2710))
+                if ((previewFile != null) && UtilityFunctions.UtilityFunctions.WaitUntilExists(previewFile, 10000))
                 {
                     if (this.panel1.BackgroundImage != null)
                     {
                         this.panel1.BackgroundImage.Dispose();
                     }
-                    this.panel1.BackgroundImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(str2)));
+                    this.panel1.BackgroundImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(previewFile)));
                 }
             }
         }
