@@ -290,29 +290,29 @@ namespace SampleClient.PTBurnStatusCtrl
             // With nothing selected, the job labels keep their previous text.
             if (listViewJobs.SelectedItems.Count > 0)
             {
-                foreach(Job Jobs in myStatusFile.Jobs)
+                foreach(Job job in myStatusFile.Jobs)
                 {
                     // Jobs are matched by exact, case-sensitive comparison of the list item text
                     // with the job name.
-                    if (Jobs.Name == listViewJobs.SelectedItems[0].Text)
+                    if (job.Name == listViewJobs.SelectedItems[0].Text)
                     {
-                        Jobs.Refresh();
+                        job.Refresh();
                         // A job with zero discs remaining is shown with its completion time.
-                        if (Jobs.DiscsRemaining != 0)
+                        if (job.DiscsRemaining != 0)
                         {
-                            labelJobDiscs.Text = Jobs.DiscsRemaining + " Discs Remaining " +
-                                Jobs.GoodDiscs + " Good Discs created " +
-                                Jobs.BadDiscs + " Bad Discs created ";
-                            labelJobTimes.Text = "Time Started: " + Jobs.TimeStarted;
+                            labelJobDiscs.Text = job.DiscsRemaining + " Discs Remaining " +
+                                job.GoodDiscs + " Good Discs created " +
+                                job.BadDiscs + " Bad Discs created ";
+                            labelJobTimes.Text = "Time Started: " + job.TimeStarted;
                         }
                         else
                         {
-                            labelJobDiscs.Text = Jobs.GoodDiscs + " Good Discs created " +
-                                Jobs.BadDiscs + " Bad Discs created ";
-                            labelJobTimes.Text = "Time Started: " + Jobs.TimeStarted + " Time Completed: " + Jobs.TimeCompleted;
+                            labelJobDiscs.Text = job.GoodDiscs + " Good Discs created " +
+                                job.BadDiscs + " Bad Discs created ";
+                            labelJobTimes.Text = "Time Started: " + job.TimeStarted + " Time Completed: " + job.TimeCompleted;
                         }
 
-                        labelJobStatus.Text = Jobs.Status;
+                        labelJobStatus.Text = job.Status;
                     }
                 }
             }
@@ -344,12 +344,12 @@ namespace SampleClient.PTBurnStatusCtrl
 
                 // Only names not already shown are appended, so existing items keep their
                 // position, selection and colour. Colour is set only when an item is first added.
-                foreach(Job Jobs in myStatusFile.Jobs)
+                foreach(Job job in myStatusFile.Jobs)
                 {
-                    if (!IsJobOnListview(Jobs.Name))
+                    if (!IsJobOnListview(job.Name))
                     {
-                        ListViewItem item = new ListViewItem(Jobs.Name);
-                        if (Jobs.CompletedJob)
+                        ListViewItem item = new ListViewItem(job.Name);
+                        if (job.CompletedJob)
                             item.ForeColor = System.Drawing.Color.Blue;
                         else
                             item.ForeColor = System.Drawing.Color.Green;

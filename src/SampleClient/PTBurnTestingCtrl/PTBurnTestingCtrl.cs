@@ -94,8 +94,6 @@ namespace SampleClient.PTBurnTestingCtrl
                 Directory.CreateDirectory(dirInfo.FullName);
 
             // Get all test jobs in directory
-            FileInfo[] info = dirInfo.GetFiles();
-
             foreach (FileInfo jobFile in dirInfo.GetFiles())
             {
                 JobFile jf = new JobFile();
